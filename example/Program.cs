@@ -1,4 +1,4 @@
-// The start, in the editor's part: builds the level, passes each event of standard input to the scripts.
+// The start: builds the level as the editor would and passes each line of input to the scripts.
 using System.Linq;
 using TMPro;
 using UnityEngine;
@@ -73,6 +73,6 @@ public static class Program
         Vector2 v = gun.playerRB.linearVelocity;
         string s = $"gun {gun.transform.rotation.angle:0.#} bullets {Object.scene.Count(o => o.name == "bullet")} "
             + (Find("player") == null ? "player gone" : $"shots {p.currentShots} grounded {p.isGrounded} velocity ({v.x:0.##}, {v.y:0.##})");
-        return manager.gameOverScren.activeSelf ? $"{s} | {manager.winOrLearn.text} / {manager.againOrTry.text} / next button {manager.button.activeSelf}" : s;
+        return manager.gameOverScren.activeSelf ? $"{s} | {manager.winOrLearn.text} / {manager.againOrTry.text} / button {manager.button.activeSelf}" : s;
     }
 }

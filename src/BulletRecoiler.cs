@@ -19,9 +19,7 @@ public class BulletRecoiler : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // A shot fires only while more than one remains, so with maxShots 2 each refill allows one
-        // shot.
-        if (Input.GetMouseButtonDown(0) && PlayerControll.currentShots > 1)
+        if (Input.GetMouseButtonDown(0) && PlayerControll.currentShots > 0)
         {
             shoot();
             PlayerControll.currentShots--;

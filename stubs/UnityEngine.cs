@@ -19,7 +19,7 @@ public record struct Vector3(float x, float y)
     public static implicit operator Vector2(Vector3 v) => new(v.x, v.y);
 }
 
-// The turn about z alone: a 2D game turns about nothing else.
+// Only the turn about z, all that a 2D game sets.
 public record struct Quaternion(float angle)
 {
     public static Quaternion Euler(float x, float y, float z) => new(z);

@@ -23,12 +23,14 @@ public class GameTests
     [InlineData("bullets 0", "press", "bullet OnCollisionEnter2D ground")]
     [InlineData("bullets 1", "press", "frames 99")]
     [InlineData("bullets 0", "press", "frames 101")]
-    [InlineData("player gone | You Lost :( / Try again ! / next button False", "spike OnCollisionEnter2D player")]
+    [InlineData("player gone | You Lost :( / Try again ! / button False", "spike OnCollisionEnter2D player")]
     [InlineData("bullets 1", "press", "spike OnCollisionEnter2D bullet")]
-    [InlineData("| You Won :) / Play Again ! / next button True", "goal OnTriggerEnter2D player")]
+    [InlineData("| You Won :) / Play Again ! / button True", "goal OnTriggerEnter2D player")]
     [InlineData("Still In Development !!!", "manager NextLevel")]
-    [InlineData("| In Devlopment :) / Play Again ! / next button False", "goal OnTriggerEnter2D player", "manager NextLevel")]
+    [InlineData("| In Devlopment :) / Play Again ! / button False", "goal OnTriggerEnter2D player", "manager NextLevel")]
     [InlineData("shots 2 grounded False velocity (0, 0)", "press", "spike OnCollisionEnter2D player", "manager Again")]
+    [InlineData("bullets 2 shots 2 grounded True", "press", "press", "press", "player OnCollisionStay2D ground")]
+    [InlineData("grounded False", "player OnCollisionStay2D ground", "player OnCollisionExit2D ground")]
     public void SceneShowsWhatTheEventsDid(string shown, params string[] events) => Assert.Contains(shown, Play(events));
 
     [Fact]
