@@ -57,7 +57,7 @@ public static class Program
         if (w[0] == "mouse") Input.mousePosition = new Vector3(float.Parse(w[1]), float.Parse(w[2]));
         else if (w[0] == "press") Input.leftButtonDown = true;
         else if (w[0] == "frames") frames = int.Parse(w[1]);
-        else Find(w[0])?.SendMessage(w[1], w.Length < 3 ? null
+        else if (w.Length < 3 || Find(w[2]) != null) Find(w[0])?.SendMessage(w[1], w.Length < 3 ? null
             : w[1].StartsWith("OnTrigger") ? new Collider2D { gameObject = Find(w[2]) } : new Collision2D(Find(w[2])));
         for (int i = 0; i < frames; i++)
         {
