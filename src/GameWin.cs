@@ -14,8 +14,10 @@ public class GameWin : MonoBehaviour
     }
     void OnTriggerEnter2D(Collider2D collision)
     {
-       // Any collider entering the trigger counts as a win, not only the player.
-       GameManager gameManager = FindFirstObjectByType<GameManager>();
-        gameManager.PlayerWon();
+        if (collision.gameObject.tag == "Player")
+        {
+            GameManager gameManager = FindFirstObjectByType<GameManager>();
+            gameManager.PlayerWon();
+        }
     }
 }

@@ -23,7 +23,7 @@ public class GameTests
     [InlineData("bullets 0", "press", "bullet OnCollisionEnter2D ground")]
     [InlineData("bullets 1", "press", "frames 99")]
     [InlineData("bullets 0", "press", "frames 101")]
-    [InlineData("player gone | You Lost :( / Try again ! / button False", "spike OnCollisionEnter2D player")]
+    [InlineData("player gone | You Lost :( / Try again ! / button False", "press", "spike OnCollisionEnter2D player", "goal OnTriggerEnter2D bullet")]
     [InlineData("bullets 1", "press", "spike OnCollisionEnter2D bullet")]
     [InlineData("| You Won :) / Play Again ! / button True", "goal OnTriggerEnter2D player")]
     [InlineData("Still In Development !!!", "manager NextLevel")]
