@@ -31,8 +31,8 @@ public class BulletRecoiler : MonoBehaviour
         // The gun's local right axis is the aim direction that GunAimer sets.
         Vector2 direction = GunPoint.right;
 
-        GameObject bullets = Instantiate(bullet, bulletPosition.position, bulletPosition.rotation);
-        bullets.GetComponent<Rigidbody2D>().linearVelocity = direction * speed;
+        GameObject newBullet = Instantiate(bullet, bulletPosition.position, bulletPosition.rotation);
+        newBullet.GetComponent<Rigidbody2D>().linearVelocity = direction * speed;
 
         // The impulse is opposite the shot direction, so firing down pushes the player up.
         playerRB.AddForce(-direction * recoilForce, ForceMode2D.Impulse);
